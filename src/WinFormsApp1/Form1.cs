@@ -141,6 +141,7 @@ namespace WinFormsApp1
                 SettingForm settingForm = new SettingForm();
                 settingForm.ShowDialog();
                 inputText.Text = "";
+                e.Handled = true;
             }
             else if (e.KeyChar == 13)
             {
@@ -178,6 +179,7 @@ namespace WinFormsApp1
 
         private void btnCheck_Click(object sender, EventArgs e)
         {
+            checkCall(inputText.Text);
         }
         private void btnCheckIn_Click(object sender, EventArgs e)
         {
