@@ -43,7 +43,7 @@ gcc -shared -fPIC -O2 -Wall -o "$here/terminal/lib/C:\\INICIS\\INICISPOSCL_Dll.d
 install -o root -m 700 "$here/printer/receipt" /usr/lib/cups/backend/receipt
 pkill -x cupsd 2>/dev/null && sleep 1 || true
 cat > /etc/cups/printers.conf <<'CONF'
-<Printer "A8 MiniPrinter">
+<Printer A8 MiniPrinter>
 Info 영수증 프린터 대역 (stand-in)
 DeviceURI receipt:/
 State Idle

@@ -129,13 +129,13 @@ class Handler(BaseHTTPRequestHandler):
             self.send(400, {"result": "fail", "msg": "bad json"})
             return
         image = body.pop("image", None)
+        handler = POSTS.get(self.path.split("?")[0])
+        status, reply = handler(body) if handler else (404, {"result": "fail", "msg": "not found"})
+        self.send(status, reply)
         if image is not None:
             print(f"  snapshot: {len(image) * 3 // 4} bytes (JPEG)", flush=True)
         print(f"  data: {json.dumps(body, ensure_ascii=False)}", flush=True)
-        handler = POSTS.get(self.path.split("?")[0])
-        status, reply = handler(body) if handler else (404, {"result": "fail", "msg": "not found"})
         print(f"  reply: {json.dumps(reply, ensure_ascii=False)}", flush=True)
-        self.send(status, reply)
 
     def log_message(self, fmt, *args):
         print(f"{self.headers.get('Host', '')} {fmt % args}", flush=True)
