@@ -70,7 +70,7 @@ namespace WelviTor.Tests
         }
 
         // 모달 창(ShowDialog, MessageBox)이 뜨면 그 메시지 루프 안에서 act 실행
-        public static void WhenShown<T>(Action<T> act, Func<T, bool> match = null) where T : Form
+        public static IDisposable WhenShown<T>(Action<T> act, Func<T, bool> match = null) where T : Form
         {
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -82,6 +82,7 @@ namespace WelviTor.Tests
                 act(form);
             };
             timer.Start();
+            return timer;
         }
 
         public void Dispose()
