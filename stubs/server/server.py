@@ -35,18 +35,21 @@ def fail(msg):
     return 200, {"result": "fail", "msg": msg}
 
 
-def several(students):
-    return 200, {"result": "success",
-                 "users": [{"user_id": s["user_id"], "user_name": s["user_name"]} for s in students]}
+def lookup(body):
+    """학생이 하나면 (학생, None), 아니면 (None, 응답): 없음은 fail, 여럿은 users 목록"""
+    students = find_students(body.get("first"), body.get("second"))
+    if not students:
+        return None, fail("등록된 학생이 없습니다.")
+    if len(students) > 1:
+        return None, (200, {"result": "success",
+                            "users": [{"user_id": s["user_id"], "user_name": s["user_name"]} for s in students]})
+    return students[0], None
 
 
 def check(body, mode):
-    students = find_students(body.get("first"), body.get("second"))
-    if not students:
-        return fail("등록된 학생이 없습니다.")
-    if len(students) > 1:
-        return several(students)
-    s = students[0]
+    s, reply = lookup(body)
+    if s is None:
+        return reply
     going_in = s["user_id"] not in checked_in if mode == "inout" else mode == "in"
     if going_in and s["user_id"] in checked_in:
         return fail(f"{s['user_name']} 학생은 이미 입실 상태입니다.")
@@ -61,12 +64,9 @@ def check(body, mode):
 
 
 def select_payment(body):
-    students = find_students(body.get("first"), body.get("second"))
-    if not students:
-        return fail("등록된 학생이 없습니다.")
-    if len(students) > 1:
-        return several(students)
-    s = students[0]
+    s, reply = lookup(body)
+    if s is None:
+        return reply
     orders = unpaid(s)
     if not orders:
         return 200, {"result": "success", "msg": f"{s['user_name']} 학생은 결제할 내역이 없습니다."}

@@ -44,6 +44,20 @@ namespace WelviTor.Tests
             return e;
         }
 
+        // 시험이 바꾼 settings.json 을 끝나면 되돌림
+        public static void WithSettings(Action<AppSettings> body)
+        {
+            AppSettings shipped = CommonUtil.LoadSettings();
+            try
+            {
+                body(shipped);
+            }
+            finally
+            {
+                CommonUtil.SaveSettings(shipped);
+            }
+        }
+
         public static bool PumpUntil(Func<bool> done, int timeoutMs = 15000)
         {
             Stopwatch watch = Stopwatch.StartNew();

@@ -103,8 +103,7 @@ namespace WelviTor.Tests
         [Fact]
         public void Settings_SavedAndUsedByCalls()
         {
-            AppSettings shipped = CommonUtil.LoadSettings();
-            try
+            Kiosk.WithSettings(shipped =>
             {
                 using (var kiosk = new Kiosk())
                 {
@@ -124,11 +123,7 @@ namespace WelviTor.Tests
                     kiosk.Press("btn_2", "btn_0", "btn_0", "btn_1", "pictureBox14");
                     Assert.Contains("윤시우 학생 입실", Kiosk.Popup());
                 }
-            }
-            finally
-            {
-                CommonUtil.SaveSettings(shipped);
-            }
+            });
         }
 
         internal static void ChooseStudent(UserSelectForm form, string name) =>

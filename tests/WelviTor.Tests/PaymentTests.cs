@@ -73,8 +73,7 @@ namespace WelviTor.Tests
         [Fact]
         public void Pay_TerminalError_ClosesAndShowsError()
         {
-            AppSettings shipped = CommonUtil.LoadSettings();
-            try
+            Kiosk.WithSettings(shipped =>
             {
                 // 단말기 ID 가 없으면 단말기가 오류를 돌려줌
                 CommonUtil.SaveSettings(new AppSettings { Branch = shipped.Branch, Card_tid = "", Sub_branches_id = shipped.Sub_branches_id });
@@ -85,11 +84,7 @@ namespace WelviTor.Tests
                     Assert.Null(Kiosk.Open<PaymentForm>());
                     Assert.Equal("결제 오류가 발생하였습니다.", Kiosk.Popup());
                 }
-            }
-            finally
-            {
-                CommonUtil.SaveSettings(shipped);
-            }
+            });
         }
     }
 }
