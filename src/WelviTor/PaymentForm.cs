@@ -247,20 +247,24 @@ namespace WelviTor
                 int rtnCode = 0;
                 string rtnJson = GetHttpPOSTnoImage(cardSuccessData, "https://core.example/api/kiosk/paymentSuccess", ref rtnCode);
 
-                // The receipt and the delayed close happen only on HTTP 200; any other code leaves
-                // the completion image on screen.
+                // The receipt and the delayed close happen only on HTTP 200; any other code closes
+                // the form with an error popup.
                 if (rtnCode == 200)
                 {
                     printReceipt(rtnJson);
                     ExecuteAfterDelay();
                     return jsonResult;
                 }
+                Close();
+                CommonUtil.ShowPopupMessage("결제 에러 발생 관리자에게 문의하세요.");
 
             }
             else
             {
-                result += "응답코드 : " + System.Text.Encoding.Default.GetString(strResult, 4, 4) + "\r\n";
+                result += "응답코드 : " + System.Text.Encoding.Default.GetString(strResult, 3, 4) + "\r\n";
                 result += "거절메시지 : " + System.Text.Encoding.Default.GetString(strResult, 198, 100) + "\r\n";
+                Close();
+                CommonUtil.ShowPopupMessage(result);
             }
 
             return jsonResult;
@@ -286,6 +290,7 @@ namespace WelviTor
 
             pd.PrintPage += (sender, e) => PrintPageHandler(sender, e, rtnJson);
             pd.Print();
+            pd.Dispose();
         }
 
         /// <summary>
@@ -369,6 +374,10 @@ namespace WelviTor
 
             g.DrawString(new string('-', 50), subHeaderFont, Brushes.Black, leftMargin, yPos);
             yPos += subHeaderFont.Height;
+
+            subHeaderFont.Dispose();
+            titleFont.Dispose();
+            itemFont.Dispose();
         }
 
         private static string FormatWithCommas(int number)
@@ -383,8 +392,8 @@ namespace WelviTor
         }
 
         /// <summary>
-        /// Replaces the summary with the card image, then Transaction runs synchronously on the UI
-        /// thread until the terminal call returns.
+        /// Replaces the summary with the card image and lets it paint, then Transaction runs
+        /// synchronously on the UI thread until the terminal call returns.
         /// </summary>
         private void paymentBtn_Click(object sender, EventArgs e)
         {
@@ -397,6 +406,7 @@ namespace WelviTor
             cardImagePictureBox.Size = new Size(765, 821);
             cardImagePictureBox.Margin = new Padding(200, 300, 3, 3);
             flowLayoutPanel.Controls.Add(cardImagePictureBox);
+            Application.DoEvents();
 
             Transaction(true);
                             

@@ -71,6 +71,7 @@ namespace WelviTor
 
         private void PopupForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            _timer.Dispose();
             this.Dispose();
         }
     }

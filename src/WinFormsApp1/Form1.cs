@@ -99,7 +99,7 @@ namespace WinFormsApp1
                             }
                             catch (Exception ex)
                             {
-                                Console.WriteLine("❌ 복호화 실패: " + ex.Message);
+                                MessageBox.Show("❌ 복호화 실패: " + ex.Message, "오류", MessageBoxButtons.OK);
                                 return;
                             }
 

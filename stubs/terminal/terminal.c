@@ -34,7 +34,7 @@ int INICISAuth(const char *req, int reqlen, unsigned char *resp, int tout)
     amount[9] = '\0';
     put(resp, 0, req[1] == '0' ? "S0" : "S1", 2);
     if (atoi(amount) == 0) {
-        put(resp, 4, "8001", 4);
+        put(resp, 3, "8001", 4);
         put(resp, 198, "거래금액 오류: 0원은 승인할 수 없습니다", 100);
         return 0;
     }
