@@ -368,7 +368,7 @@ namespace WinFormsApp1
             inputText.TabIndex = 30;
             inputText.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             inputText.TextChanged += inputText_TextChanged;
-            inputText.KeyPress += textBox1_OnKeyPress;
+            inputText.KeyPress += inputText_KeyPress;
             // 
             // label
             // 

@@ -134,7 +134,7 @@ namespace WinFormsApp1
         }
 
         // ---------------- 키패드 이벤트 -----
-        private void textBox1_OnKeyPress(object sender, KeyPressEventArgs e)
+        private void inputText_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == 's' || e.KeyChar == 'S')
             {
@@ -143,24 +143,24 @@ namespace WinFormsApp1
                 inputText.Text = "";
                 e.Handled = true;
             }
-            else if (e.KeyChar == 13)
+            else if (e.KeyChar == (char)Keys.Enter)
             {
                 btnCheck_Click(sender, e);
             }
         }
         // ---------------- 키패드 이벤트 ----------
 
-        // ---------------- (AZ) 클릭 이벤트 ------------
+        // ---------------- 클릭 이벤트 ------------
         private void btn_Click(object sender, EventArgs e)
         {
 
-            string char2 = ((PictureBox)sender).Name.Substring(4);
+            string digit = ((PictureBox)sender).Name.Substring(4);
 
-            if (!int.TryParse(char2, out _)) { return; }
+            if (!int.TryParse(digit, out _)) { return; }
 
             if (inputText.Text.Length >= 4) { return; }
 
-            inputText.Text = inputText.Text + char2;
+            inputText.Text = inputText.Text + digit;
         }
 
         private void btnDel_Click(object sender, EventArgs e)
@@ -404,7 +404,7 @@ namespace WinFormsApp1
 
         private void inputText_TextChanged(object sender, EventArgs e)
         {
-            label.Text = inputText.Text.ToString();
+            label.Text = inputText.Text;
         }
 
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
