@@ -189,8 +189,6 @@ namespace WelviTor
             // The byte[] is pinned during the call, so the DLL writes directly into szResp;
             // ShowResult reads up to byte 600 of it.
             int nok = INICISAuth(szReq, Reqlen, szResp, 300);
-            // Encoding.Default is the system ANSI code page on .NET Framework.
-            string Recvstr = System.Text.Encoding.Default.GetString(szResp);
             if (nok == 0)
             {
                 ///////처리된 결과값을 받아서 화면에 보여주는 함수입니다.
@@ -228,9 +226,9 @@ namespace WelviTor
 
                 // Nine ASCII digits from offset 28; a non-digit throws. With taxAmount 0,
                 // use_amount equals this amount.
-                int pymAmount = (int.Parse(System.Text.Encoding.Default.GetString(strResult, 28, 9)));
+                int paymentAmount = int.Parse(System.Text.Encoding.Default.GetString(strResult, 28, 9));
                 int taxAmount = 0;
-                int useAmount = pymAmount-taxAmount;
+                int useAmount = paymentAmount-taxAmount;
 
                 AppSettings settings = CommonUtil.LoadSettings();
                 var cardSuccessData = new
